@@ -25,7 +25,7 @@ namespace ImageGallery.Web.Tests
             try
             {
                 WaitUntilServed(host);
-                ChannelFactory<IShowCase> factory = new ChannelFactory<IShowCase>(new BasicHttpBinding { MaxReceivedMessageSize = 1 << 20 }, Address);
+                ChannelFactory<IShowCase> factory = new ChannelFactory<IShowCase>(new BasicHttpBinding(), Address);
                 var items = factory.CreateChannel().GetShowcaseItems();
                 factory.Close();
 
