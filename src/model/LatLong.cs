@@ -21,8 +21,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = this.LatitudeField.Equals(value);
-                if ((IsFount != true))
+                if (!this.LatitudeField.Equals(value))
                 {
                     this.LatitudeField = value;
                     this.RaisePropertyChanged("Latitude");
@@ -41,8 +40,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = this.LongitudeField.Equals(value);
-                if ((IsFount != true))
+                if (!this.LongitudeField.Equals(value))
                 {
                     this.LongitudeField = value;
                     this.RaisePropertyChanged("Longitude");

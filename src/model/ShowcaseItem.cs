@@ -24,8 +24,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = this.AverageRatingField.Equals(value);
-                if ((IsFount != true))
+                if (!this.AverageRatingField.Equals(value))
                 {
                     this.AverageRatingField = value;
                     this.RaisePropertyChanged("AverageRating");
@@ -49,8 +48,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = object.ReferenceEquals(this.CreatedByField, value);
-                if ((IsFount != true))
+                if (!object.ReferenceEquals(this.CreatedByField, value))
                 {
                     this.CreatedByField = value;
                     this.RaisePropertyChanged("CreatedBy");
@@ -73,8 +71,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = this.DateAddedField.Equals(value);
-                if ((IsFount != true))
+                if (!this.DateAddedField.Equals(value))
                 {
                     this.DateAddedField = value;
                     this.RaisePropertyChanged("DateAdded");
@@ -93,8 +90,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = object.ReferenceEquals(this.DescriptionField, value);
-                if ((IsFount != true))
+                if (!object.ReferenceEquals(this.DescriptionField, value))
                 {
                     this.DescriptionField = value;
                     this.RaisePropertyChanged("Description");
@@ -114,8 +110,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = this.IdField.Equals(value);
-                if ((IsFount != true))
+                if (!this.IdField.Equals(value))
                 {
                     this.IdField = value;
                     this.RaisePropertyChanged("Id");
@@ -134,8 +129,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = object.ReferenceEquals(this.ImageUriField, value);
-                if ((IsFount != true))
+                if (!object.ReferenceEquals(this.ImageUriField, value))
                 {
                     this.ImageUriField = value;
                     this.RaisePropertyChanged("ImageUri");
@@ -158,8 +152,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = object.ReferenceEquals(this.LatLongField, value);
-                if ((IsFount != true))
+                if (!object.ReferenceEquals(this.LatLongField, value))
                 {
                     this.LatLongField = value;
                     this.RaisePropertyChanged("LatLong");
@@ -178,8 +171,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = object.ReferenceEquals(this.NavigateUriField, value);
-                if ((IsFount != true))
+                if (!object.ReferenceEquals(this.NavigateUriField, value))
                 {
                     this.NavigateUriField = value;
                     this.RaisePropertyChanged("NavigateUri");
@@ -198,8 +190,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = object.ReferenceEquals(this.OriginatingCountryField, value);
-                if ((IsFount != true))
+                if (!object.ReferenceEquals(this.OriginatingCountryField, value))
                 {
                     this.OriginatingCountryField = value;
                     this.RaisePropertyChanged("OriginatingCountry");
@@ -218,8 +209,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = object.ReferenceEquals(this.ThumbnailUriField, value);
-                if ((IsFount != true))
+                if (!object.ReferenceEquals(this.ThumbnailUriField, value))
                 {
                     this.ThumbnailUriField = value;
                     this.RaisePropertyChanged("ThumbnailUri");
@@ -238,8 +228,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = object.ReferenceEquals(this.TitleField, value);
-                if ((IsFount != true))
+                if (!object.ReferenceEquals(this.TitleField, value))
                 {
                     this.TitleField = value;
                     this.RaisePropertyChanged("Title");
@@ -258,8 +247,7 @@ namespace ImageGallery.Web.model
             }
             set
             {
-                bool IsFount = this.ViewsField.Equals(value);
-                if ((IsFount != true))
+                if (!this.ViewsField.Equals(value))
                 {
                     this.ViewsField = value;
                     this.RaisePropertyChanged("Views");
